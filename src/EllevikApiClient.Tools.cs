@@ -33,10 +33,9 @@ public class LtLog {
     /// Negative values give dates before 1970.
     /// </summary>
     public static DateTime ToLocalDateTime(long unixTimestamp) {
-        TimeSpan span = TimeSpan.FromSeconds((double)unixTimestamp);
         // Epoch has Kind Unspecified, which ToLocalTime treats as UTC, so the result is shifted
         // from UTC into the local zone.
-        return Epoch.Add(span).ToLocalTime();
+        return Epoch.Add(TimeSpan.FromSeconds((double)unixTimestamp)).ToLocalTime();
     }
     public static long CurrentUnix() {
         TimeSpan timeSpan = (DateTime.Now.ToUniversalTime() - Epoch);
